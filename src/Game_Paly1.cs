@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// Only moves the bus and pick point to the origin when the saved "Level" key is 0 or absent; any
+/// other value leaves them where the scene put them.
+/// </summary>
+public class Game_Paly1 : MonoBehaviour
+{
+	
+	public GameObject Bus;
+
+	public GameObject Pick;
+
+	public GameObject Drop;
+
+	private int flag;
+
+
+	// Use this for initialization
+	private void Start()
+	{
+		Bus = GameObject.FindGameObjectWithTag("Player");
+		this.flag = PlayerPrefs.GetInt("Level", 0);
+		if (this.flag == 0)
+		{
+			this.Bus.transform.position = new Vector3(0, 0, 0);
+			this.Pick.transform.position = new Vector3(0, 0, 0);
+		}
+	}
+
+	// Update is called once per frame
+	private void Update()
+	{
+
+	}
+}

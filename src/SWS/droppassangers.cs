@@ -1,0 +1,58 @@
+using UnityEngine;
+using System.Collections;
+using SWS;
+/// <summary>
+/// Destination script for the dro passemger scene. 
+/// </summary>
+namespace SWS
+{
+	public class droppassangers : MonoBehaviour
+	{
+
+		public GameObject[] passangers;
+		public GameObject[] skinnedmesh;
+		public GameObject dummycam;
+		public GameObject maincam;
+
+		Collider OtherCollider;
+		/// <summary>
+		/// Only a Player starts Wait. The sound, kinematic freeze and camera switch below run for
+		/// any collider that enters, so every such collider needs a Rigidbody.
+		/// </summary>
+		void OnTriggerEnter(Collider other)
+		{
+			if (other.tag == "Player") {
+				StartCoroutine (Wait ());
+			}
+			OtherCollider = other;
+			gameObject.GetComponent<AudioSource> ().enabled = true;
+			OtherCollider.gameObject.GetComponent<Rigidbody> ().isKinematic = true;
+			// passangers is filled here, and Wait reads it two seconds later.
+			passangers = GameObject.FindGameObjectsWithTag ("droppassanger");
+			maincam = GameObject.FindGameObjectWithTag ("MainCamera");
+			dummycam = GameObject.FindGameObjectWithTag ("dummycam");
+			dummycam.GetComponent<Camera> ().enabled = true;
+			maincam.GetComponent<Camera> ().enabled = false;
+		}
+
+		/// <summary>
+		/// After two seconds the droppassanger passengers start walking and the dropmesh renderers
+		/// appear. Then this trigger deactivates itself.
+		/// </summary>
+		IEnumerator Wait()
+		{
+			yield return new WaitForSeconds (2);
+			foreach (GameObject pass in passangers) {
+				pass.GetComponent<splineMove> ().enabled = true;
+				pass.GetComponent<Animator> ().enabled = true;
+			}
+			skinnedmesh = GameObject.FindGameObjectsWithTag ("dropmesh");
+			foreach (GameObject dropmesh in skinnedmesh) {
+				dropmesh.GetComponent<SkinnedMeshRenderer> ().enabled = true;
+				gameObject.SetActive (false);
+			}
+
+				gameObject.SetActive (false);
+		}
+	}
+}

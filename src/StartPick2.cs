@@ -1,0 +1,43 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Picked script for the picuppassenger scene 
+/// </summary>
+
+
+public class StartPick2 : MonoBehaviour {
+
+	public GameObject[] passangers;
+	public GameObject Bus;
+	public GameObject dummycam;
+	public GameObject maincam;
+
+	// Use this for initialization
+	void Start () {
+
+	}
+
+	// Update is called once per frame
+	void Update () {
+
+	}
+	/// <summary>
+	/// Ends the pickpassangers2 stop. It hides those passengers, gives the bus back to physics and
+	/// returns to the main camera. If no passengers are found, the bus stays kinematic.
+	/// </summary>
+	public void picked()
+	{
+		passangers = GameObject.FindGameObjectsWithTag ("pickpassangers2");
+		Bus = GameObject.FindGameObjectWithTag ("Player");
+		foreach (GameObject pass in passangers) {
+			pass.SetActive (false);
+			pass.GetComponent<Animator> ().enabled = false;
+			Bus.gameObject.GetComponent<Rigidbody> ().isKinematic = false;
+		}
+		dummycam = GameObject.FindGameObjectWithTag ("dummycam");
+		maincam = GameObject.FindGameObjectWithTag ("MainCamera");
+		dummycam.GetComponent<Camera> ().enabled = false;
+		maincam.GetComponent<Camera> ().enabled = true;
+	}
+}

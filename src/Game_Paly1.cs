@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Only moves the bus and pick point to the origin when the saved "Level" key is 0 or absent; any
+/// Only moves the bus and pick point to the origin when the saved "Levels" key is 0 or absent; any
 /// other value leaves them where the scene put them.
 /// </summary>
 public class Game_Paly1 : MonoBehaviour
@@ -20,7 +20,7 @@ public class Game_Paly1 : MonoBehaviour
 	private void Start()
 	{
 		Bus = GameObject.FindGameObjectWithTag("Player");
-		this.flag = PlayerPrefs.GetInt("Level", 0);
+		this.flag = PlayerPrefs.GetInt("Levels", 0);
 		if (this.flag == 0)
 		{
 			this.Bus.transform.position = new Vector3(0, 0, 0);

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows level button N and hides its lock for every level up to the saved "unlock" value. The key
-/// is lowercase, so it is a different key from "Unlock" written by LevelComplete.
+/// Shows level button N and hides its lock for every level up to the saved "Unlock" value, which
+/// LevelComplete writes.
 /// </summary>
 public class LOCKMANAGERSCRIPT : MonoBehaviour
 {
@@ -51,39 +51,39 @@ public class LOCKMANAGERSCRIPT : MonoBehaviour
 	{
 		// A value of 0, 1, missing or above 10 unlocks nothing, leaving only the scene's default
 		// buttons.
-		if (PlayerPrefs.GetInt("unlock") == 2)
+		if (PlayerPrefs.GetInt("Unlock") == 2)
 		{
 			this.unlocklevel2();
 		}
-		else if (PlayerPrefs.GetInt("unlock") == 3)
+		else if (PlayerPrefs.GetInt("Unlock") == 3)
 		{
 			this.unlocklevel3();
 		}
-		else if (PlayerPrefs.GetInt("unlock") == 4)
+		else if (PlayerPrefs.GetInt("Unlock") == 4)
 		{
 			this.unlocklevel4();
 		}
-		else if (PlayerPrefs.GetInt("unlock") == 5)
+		else if (PlayerPrefs.GetInt("Unlock") == 5)
 		{
 			this.unlocklevel5();
 		}
-		else if (PlayerPrefs.GetInt("unlock") == 6)
+		else if (PlayerPrefs.GetInt("Unlock") == 6)
 		{
 			this.unlocklevel6();
 		}
-		else if (PlayerPrefs.GetInt("unlock") == 7)
+		else if (PlayerPrefs.GetInt("Unlock") == 7)
 		{
 			this.unlocklevel7();
 		}
-		else if (PlayerPrefs.GetInt("unlock") == 8)
+		else if (PlayerPrefs.GetInt("Unlock") == 8)
 		{
 			this.unlocklevel8();
 		}
-		else if (PlayerPrefs.GetInt("unlock") == 9)
+		else if (PlayerPrefs.GetInt("Unlock") == 9)
 		{
 			this.unlocklevel9();
 		}
-		else if (PlayerPrefs.GetInt("unlock") == 10)
+		else if (PlayerPrefs.GetInt("Unlock") == 10)
 		{
 			this.unlocklevel10();
 		}

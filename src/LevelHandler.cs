@@ -15,10 +15,9 @@ public class LevelHandler : MonoBehaviour
 	{
 		int savedCount = PlayerPrefs.GetInt("lvlcount");
 		int compareValue = PlayerPrefs.GetInt("compare");
-		// Writes to "cmpare" while reading "compare", so compareValue is not raised by this step.
 		if (compareValue < savedCount)
 		{
-			PlayerPrefs.SetInt("cmpare", savedCount);
+			PlayerPrefs.SetInt("compare", savedCount);
 		}
 		this.lvlCount = PlayerPrefs.GetInt("count");
 		// The bound is inclusive: count 2 enables buttons 0, 1 and 2, so lvl needs at least

@@ -16,14 +16,12 @@ namespace SWS
 
 		Collider OtherCollider;
 		/// <summary>
-		/// Only a Player starts Wait. The sound, kinematic freeze and camera switch below run for
-		/// any collider that enters, so every such collider needs a Rigidbody.
+		/// Only a Player starts Wait and gets the sound, kinematic freeze and camera switch below.
 		/// </summary>
 		void OnTriggerEnter(Collider other)
 		{
 			if (other.tag == "Player") {
 				StartCoroutine (Wait ());
-			}
 			OtherCollider = other;
 			gameObject.GetComponent<AudioSource> ().enabled = true;
 			OtherCollider.gameObject.GetComponent<Rigidbody> ().isKinematic = true;
@@ -33,6 +31,7 @@ namespace SWS
 			dummycam = GameObject.FindGameObjectWithTag ("dummycam");
 			dummycam.GetComponent<Camera> ().enabled = true;
 			maincam.GetComponent<Camera> ().enabled = false;
+			}
 		}
 
 		/// <summary>

@@ -3,6 +3,7 @@
 //   Script.Method [number]  a button or animation event: that public method of that script, on the
 //                           active object of the loaded scene that holds it
 //   enter NAME, exit NAME   the bus drives into or out of the trigger on the object NAME
+//   click NAME              a click on the Button of the object NAME, for a script that listens to it
 //   wait SECONDS            frames at 60 a second
 using System;
 using System.Collections.Generic;
@@ -51,6 +52,11 @@ public static class Program
 			var trigger = GameObject.Find(words[1]) ?? throw new ArgumentException("no active object " + words[1]);
 			var bus = GameObject.FindWithTag("Player") ?? throw new ArgumentException("no bus in this scene");
 			trigger.SendMessage(words[0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit", bus.GetComponent<Collider>());
+			return;
+		}
+		if (words[0] == "click")
+		{
+			(GameObject.Find(words[1])?.GetComponent<Button>() ?? throw new ArgumentException("no active button " + words[1])).onClick.Invoke();
 			return;
 		}
 		var name = words[0].Split('.');

@@ -26,8 +26,13 @@ public abstract class Play
 	{
 		PlayerPrefs.SetInt("Levels", level);
 		Application.LoadLevel(scene);
-		Engine.Step(1 / 60f);
+		Frame();
 	}
+
+	protected static void Frame() => Engine.Step(1 / 60f);
+
+	/// <summary>How many times the ad stand-in was asked for that ad.</summary>
+	protected int Asked(string ad) => Out.ToString().Split('\n').Count(line => line.StartsWith("ad: " + ad));
 
 	protected static GameObject Get(string name) => Engine.Objects.First(o => o.name == name);
 	protected static T Script<T>() => Engine.Objects.SelectMany(o => o.Components).OfType<T>().First();

@@ -65,7 +65,7 @@ namespace UnityEngine
 			foreach (var script in Scripts().Where(s => s.started)) script.Call("Update");
 			foreach (var r in routines.ToArray())
 			{
-				if (!r.owner.gameObject.activeSelf || !Objects.Contains(r.owner.gameObject)) routines.Remove(r);
+				if (!r.owner.gameObject.activeSelf) routines.Remove(r);
 				else if (r.wake <= clock) { routines.Remove(r); Resume(r.owner, r.routine); }
 			}
 		}

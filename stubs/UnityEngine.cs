@@ -13,7 +13,7 @@ namespace UnityEngine
 	{
 		static readonly List<(int index, string name, Action build)> scenes = new List<(int, string, Action)>();
 		static readonly List<(MonoBehaviour owner, IEnumerator routine, double wake)> routines = new List<(MonoBehaviour, IEnumerator, double)>();
-		static object pending;
+		static (int index, string name, Action build)? pending;
 		static double clock;
 
 		/// <summary>Every object of the loaded scene, in the order they were made.</summary>
@@ -29,21 +29,20 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			scenes.Clear(); routines.Clear(); Objects.Clear(); Prefs.Clear();
-			pending = Scene = null; Quitting = false; clock = 0;
+			pending = null; Scene = null; Quitting = false; clock = 0;
 			Time.timeScale = 1; AudioListener.volume = 1;
 		}
 
 		internal static void Load(object scene)
 		{
-			if (!scenes.Any(s => s.index.Equals(scene) || s.name.Equals(scene))) throw new ArgumentException("no scene " + scene);
-			pending = scene;
+			var found = scenes.FirstOrDefault(s => s.index.Equals(scene) || s.name.Equals(scene));
+			pending = found.build != null ? found : throw new ArgumentException("no scene " + scene);
 		}
 
 		/// <summary>Carries out a load asked for since the last call: the loaded scene's objects go and the new scene is built.</summary>
 		public static bool Flush()
 		{
-			if (pending == null) return false;
-			var scene = scenes.First(s => s.index.Equals(pending) || s.name.Equals(pending));
+			if (pending is not { } scene) return false;
 			pending = null;
 			Objects.Clear(); routines.Clear();
 			Scene = scene.name;

@@ -38,7 +38,7 @@ public class Game_UI : MonoBehaviour
 
 	private int i;
 
-	private bool True;
+	private bool True = true;
 
 	public static int x;
 

@@ -10,7 +10,7 @@ public class LevelComplete : MonoBehaviour
 
 	private int a;
 
-	private bool True;
+	private bool True = true;
 
 	/// <summary>
 	/// Lowercase "start" is not a Unity message, so it runs only when called directly.

@@ -40,12 +40,12 @@ public class Main_Menu : MonoBehaviour {
 	public GameObject N2;
 	public GameObject P1;
 	public GameObject P2;
-	bool True;
+	bool True = true;
 	// Use this for initialization
 	void Start () {
 		x = 0;
-		// When Game_UI.x is 1, the level panel for the last chosen mode is reopened. y is static,
-		// so the value set by Mode1 or Mode2 lasts across scene loads.
+		// When Game_UI.x is 1, the level panel for the last chosen mode is reopened once. y is
+		// static, so the value set by Mode1 or Mode2 lasts across scene loads.
 		if(Game_UI.x == 1)
 		{
 			if(y == 1)
@@ -56,6 +56,7 @@ public class Main_Menu : MonoBehaviour {
 			{
 				Levels2.SetActive (true);
 			}
+			Game_UI.x = 0;
 		}
 
 		// When ClickNext is 1 the main panel is skipped once. It is reset to 0 so the next start

@@ -24,7 +24,7 @@ namespace SWS
 		public GameObject Pick_Position;
 		public GameObject Door1;
 		public GameObject door2;
-         private bool True;
+         private bool True = true;
 		void Start()
 		{
 			

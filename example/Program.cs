@@ -74,11 +74,11 @@ public static class Program
 		if (Engine.Flush())
 		{
 			Console.WriteLine("scene loaded: " + Engine.Scene);
-			objects = State(false);
+			objects = SceneState();
 			Engine.Step(Frame);
 		}
-		Print(ref globals, State(true));
-		Print(ref objects, State(false));
+		Print(ref globals, Globals());
+		Print(ref objects, SceneState());
 	}
 
 	static void Print(ref Dictionary<string, string> before, Dictionary<string, string> now)
@@ -88,19 +88,23 @@ public static class Program
 		before = now;
 	}
 
-	static Dictionary<string, string> State(bool global)
+	/// <summary>What outlives a scene: the scene's name, time, volume, the bus colour and the saved values.</summary>
+	static Dictionary<string, string> Globals()
 	{
 		var state = new Dictionary<string, string>();
-		if (global)
-		{
-			state["scene"] = Engine.Scene;
-			state["time scale"] = Time.timeScale.ToString(CultureInfo.InvariantCulture);
-			state["volume"] = AudioListener.volume.ToString(CultureInfo.InvariantCulture);
-			state["Main_Menu.T"] = Main_Menu.T.ToString();
-			state["bus texture"] = Scenes.BusMaterial.mainTexture?.name;
-			foreach (var (key, value) in Engine.PlayerPrefs) state["PlayerPrefs " + key] = value.ToString();
-			return state;
-		}
+		state["scene"] = Engine.Scene;
+		state["time scale"] = Time.timeScale.ToString(CultureInfo.InvariantCulture);
+		state["volume"] = AudioListener.volume.ToString(CultureInfo.InvariantCulture);
+		state["Main_Menu.T"] = Main_Menu.T.ToString();
+		state["bus texture"] = Scenes.BusMaterial.mainTexture?.name;
+		foreach (var (key, value) in Engine.PlayerPrefs) state["PlayerPrefs " + key] = value.ToString();
+		return state;
+	}
+
+	/// <summary>Each object of the loaded scene: on or off, place, turn, scale and its components' state.</summary>
+	static Dictionary<string, string> SceneState()
+	{
+		var state = new Dictionary<string, string>();
 		foreach (var o in Engine.Objects)
 		{
 			state[o.name] = o.activeSelf ? "on" : "off";

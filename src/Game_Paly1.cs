@@ -13,15 +13,15 @@ public class Game_Paly1 : MonoBehaviour
 
 	public GameObject Drop;
 
-	private int flag;
+	private int level;
 
 
 	// Use this for initialization
 	private void Start()
 	{
 		Bus = GameObject.FindGameObjectWithTag("Player");
-		this.flag = PlayerPrefs.GetInt("Levels", 0);
-		if (this.flag == 0)
+		this.level = PlayerPrefs.GetInt("Levels", 0);
+		if (this.level == 0)
 		{
 			this.Bus.transform.position = new Vector3(0, 0, 0);
 			this.Pick.transform.position = new Vector3(0, 0, 0);

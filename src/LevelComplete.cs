@@ -8,7 +8,7 @@ public class LevelComplete : MonoBehaviour
 {
 	public GameObject complete;
 
-	private int a;
+	private int level;
 
 	private bool True = true;
 
@@ -22,70 +22,70 @@ public class LevelComplete : MonoBehaviour
 
 	public void LevelCmplte()
 	{
-		this.a = PlayerPrefs.GetInt("Levels");
+		this.level = PlayerPrefs.GetInt("Levels");
 		UnityEngine.Debug.Log("a = " + PlayerPrefs.GetInt("Levels"));
 		// Saves the same value as "Unlock" for levels 1 to 16; any other value writes nothing.
-		if (this.a == 1)
+		if (this.level == 1)
 		{
 			PlayerPrefs.SetInt("Unlock", 1);
 		}
-		if (this.a == 2)
+		if (this.level == 2)
 		{
 			PlayerPrefs.SetInt("Unlock", 2);
 		}
-		if (this.a == 3)
+		if (this.level == 3)
 		{
 			PlayerPrefs.SetInt("Unlock", 3);
 		}
-		if (this.a == 4)
+		if (this.level == 4)
 		{
 			PlayerPrefs.SetInt("Unlock", 4);
 		}
-		if (this.a == 5)
+		if (this.level == 5)
 		{
 			PlayerPrefs.SetInt("Unlock", 5);
 		}
-		if (this.a == 6)
+		if (this.level == 6)
 		{
 			PlayerPrefs.SetInt("Unlock", 6);
 		}
-		if (this.a == 7)
+		if (this.level == 7)
 		{
 			PlayerPrefs.SetInt("Unlock", 7);
 		}
-		if (this.a == 8)
+		if (this.level == 8)
 		{
 			PlayerPrefs.SetInt("Unlock", 8);
 		}
-		if (this.a == 9)
+		if (this.level == 9)
 		{
 			PlayerPrefs.SetInt("Unlock", 9);
 		}
-		if (this.a == 10)
+		if (this.level == 10)
 		{
 			PlayerPrefs.SetInt("Unlock", 10);
 		}
-		if (this.a == 11)
+		if (this.level == 11)
 		{
 			PlayerPrefs.SetInt("Unlock", 11);
 		}
-		if (this.a == 12)
+		if (this.level == 12)
 		{
 			PlayerPrefs.SetInt("Unlock", 12);
 		}
-        if (this.a == 13)
+        if (this.level == 13)
 		{
 			PlayerPrefs.SetInt("Unlock", 13);
 		}
-        if (this.a == 14)
+        if (this.level == 14)
 		{
 			PlayerPrefs.SetInt("Unlock", 14);
 		}
-        if (this.a == 15)
+        if (this.level == 15)
 		{
 			PlayerPrefs.SetInt("Unlock", 15);
 		}
-        if (this.a == 16)
+        if (this.level == 16)
 		{
 			PlayerPrefs.SetInt("Unlock", 16);
 		}

@@ -12,17 +12,17 @@ public class nnn : MonoBehaviour {
 		PlayerPrefs.SetInt ("modeselect",0);
 	}
 	/// <summary>
-	/// Toggles accelerometer steering. k is read once, so writing modeselect in the first branch
+	/// Toggles accelerometer steering. mode is read once, so writing modeselect in the first branch
 	/// does not also run the second.
 	/// </summary>
 	public void ButtonMode()
 	{
-		int k = PlayerPrefs.GetInt ("modeselect") ;
-		if (k == 0) {
+		int mode = PlayerPrefs.GetInt ("modeselect") ;
+		if (mode == 0) {
 			car.GetComponent<RCCCarControllerV2> ().useAccelerometerForSteer = true;
 			PlayerPrefs.SetInt ("modeselect", 1);
 		}
-		if (k == 1) {
+		if (mode == 1) {
 			car.GetComponent<RCCCarControllerV2> ().useAccelerometerForSteer = false;
 			car.GetComponent<RCCCarControllerV2> ().steeringWheelControl = false;
 			PlayerPrefs.SetInt ("modeselect", 0);
@@ -34,12 +34,12 @@ public class nnn : MonoBehaviour {
 	/// </summary>
 	public void modeSelection()
 	{
-		int k = PlayerPrefs.GetInt ("modeselect")  ;
-		if (k == 0) {
+		int mode = PlayerPrefs.GetInt ("modeselect")  ;
+		if (mode == 0) {
 			car.GetComponent<RCCCarControllerV2> ().steeringWheelControl = true;
 			PlayerPrefs.SetInt ("modeselect", 1);
 		}
-		if (k == 1) {
+		if (mode == 1) {
 			car.GetComponent<RCCCarControllerV2> ().useAccelerometerForSteer = false;
 			car.GetComponent<RCCCarControllerV2> ().steeringWheelControl = false;
 			PlayerPrefs.SetInt ("modeselect", 0);

@@ -38,17 +38,17 @@ namespace SWS
         public GameObject ins2;
 		public bool test;
 
-		private int a;
+		private int level;
 
 		private void Start()
 		{
 			Time.timeScale = 1;
 			// Read with default 0; 0 or any value above 16 matches no branch, so time keeps its
 			// Inspector value and no layout is turned on.
-			a = PlayerPrefs.GetInt("Levels");
+			level = PlayerPrefs.GetInt("Levels");
 			UnityEngine.Debug.Log("a = " + PlayerPrefs.GetInt("Levels"));
 			// Level 1 is the only one that shows the tutorial image, hidden after 7 s by wait2.
-			if (a == 1)
+			if (level == 1)
 			{
         time = 180;
 				L1.SetActive(true);
@@ -61,7 +61,7 @@ namespace SWS
 				// Started only for level 1.
 				StartCoroutine(wait2());
 			}
-			if (a == 2)
+			if (level == 2)
 			{
         time = 180;
 				L2.SetActive(true);
@@ -76,7 +76,7 @@ namespace SWS
 			// Levels 3, 7, 11 and 15 use a different mode: the plane is placed at the RL point
 			// instead of the bus, the bus controller and its buttons are off, and the planeCam
 			// view replaces the main camera. Their timer is 220 s.
-			if (a == 3)
+			if (level == 3)
 			{
          time = 220;
 				L3.SetActive(true);
@@ -105,7 +105,7 @@ namespace SWS
 
 			// Bus levels share one shape: set the time limit, show Ln and ins1, put the bus at
 			// RLn, hide canvas1 and plane2.
-			if (a == 4)
+			if (level == 4)
 			{
         time = 170;
 				L4.SetActive(true);
@@ -117,7 +117,7 @@ namespace SWS
 				UnityEngine.Debug.Log("4");
 			}
 
-			if (a == 5)
+			if (level == 5)
 			{
          time = 140;
 				L5.SetActive(true);
@@ -129,7 +129,7 @@ namespace SWS
 				UnityEngine.Debug.Log("5");
 
 			}
-			if (a == 6)
+			if (level == 6)
 			{
          time = 150;
 				L6.SetActive(true);
@@ -141,7 +141,7 @@ namespace SWS
 				print("6");
 			}
 
-			if (a == 7)
+			if (level == 7)
 			{
          time = 220;
 				L7.SetActive(true);
@@ -166,7 +166,7 @@ namespace SWS
 				this.handbrake.SetActive(false);
 				UnityEngine.Debug.Log("7");
 			}
-			if (a == 8)
+			if (level == 8)
 			{
         time = 150;
 				L8.SetActive(true);
@@ -178,7 +178,7 @@ namespace SWS
 				UnityEngine.Debug.Log("8");
 			}
 
-			if (a == 9)
+			if (level == 9)
 			{
         time = 150;
 				L9.SetActive(true);
@@ -189,7 +189,7 @@ namespace SWS
 				this.plane2.SetActive(false);
 				UnityEngine.Debug.Log("9");
 			}
-			if (a == 10)
+			if (level == 10)
 			{
         time = 150;
 				L10.SetActive(true);
@@ -201,7 +201,7 @@ namespace SWS
 				this.plane2.SetActive(false);
 			}
 
-			if (a == 11)
+			if (level == 11)
 			{
          time = 220;
 				L11.SetActive(true);
@@ -226,7 +226,7 @@ namespace SWS
 				canvas1.SetActive(true);
 				this.handbrake.SetActive(false);
 			}
-			if (a == 12)
+			if (level == 12)
 			{
         time = 150;
 				L12.SetActive(true);
@@ -238,7 +238,7 @@ namespace SWS
 				UnityEngine.Debug.Log("12");
 			}
 
-			if (a == 13)
+			if (level == 13)
 			{
         time = 150;
 				L13.SetActive(true);
@@ -248,7 +248,7 @@ namespace SWS
 				this.canvas1.SetActive(false);
 				this.plane2.SetActive(false);
 			}
-			if (a == 14)
+			if (level == 14)
 			{
         time = 160;
 				L14.SetActive(true);
@@ -261,7 +261,7 @@ namespace SWS
 
 			}
 
-			if (a == 15)
+			if (level == 15)
 			{
         time = 220;
 				L15.SetActive(true);
@@ -286,7 +286,7 @@ namespace SWS
 				UnityEngine.Debug.Log("15");
 
 			}
-			if (a == 16)
+			if (level == 16)
 			{
         time = 170;
 				L16.SetActive(true);

@@ -38,8 +38,6 @@ public class Game_UI : MonoBehaviour
 
 	private int i;
 
-	private bool True = true;
-
 	public static int x;
 
 	public static int z;
@@ -49,7 +47,7 @@ public class Game_UI : MonoBehaviour
 		
 		// Ads are initialised and the banner shown before the remove_ads check, so the banner
 		// appears on level start even when ads were removed.
-		ConsoliAds.Instance.initialize(True);
+		ConsoliAds.Instance.initialize(true);
 		ConsoliAds.Instance.ShowBanner(1);
 		LoadRef = false;
 		// Resets scale left at 0 or 0.00001 by a pause or fail screen in the previous scene.
@@ -119,7 +117,7 @@ public class Game_UI : MonoBehaviour
 		  // it stands.
 		  ConsoliAds.Instance.ShowBanner(1);
 		  ConsoliAds.Instance.HideBanner();
-		  ConsoliAds.Instance.initialize(True);
+		  ConsoliAds.Instance.initialize(true);
 		  ConsoliAds.Instance.ShowInterstitial(1);
 		  UnityEngine.Debug.Log("showinterstitial");
 		}
@@ -145,7 +143,7 @@ public class Game_UI : MonoBehaviour
 		}
 		else
 		{
-		  ConsoliAds.Instance.initialize(True);
+		  ConsoliAds.Instance.initialize(true);
 		  ConsoliAds.Instance.LoadRewarded(1);
 		}
 		// Reloads scene 1 whether or not the rewarded load ran; volume is restored after the load
@@ -166,7 +164,7 @@ public class Game_UI : MonoBehaviour
 		}
 		else
 		{
-		  ConsoliAds.Instance.initialize(True);
+		  ConsoliAds.Instance.initialize(true);
 		  ConsoliAds.Instance.ShowInterstitial(1);
 		  UnityEngine.Debug.Log("showinterstitial");
 		  ConsoliAds.Instance.HideBanner();
@@ -201,7 +199,7 @@ public class Game_UI : MonoBehaviour
 		}
 		else
 		{
-		  ConsoliAds.Instance.initialize(True);
+		  ConsoliAds.Instance.initialize(true);
 		  ConsoliAds.Instance.ShowBanner(1);
 		}
 	}

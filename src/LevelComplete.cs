@@ -10,8 +10,6 @@ public class LevelComplete : MonoBehaviour
 
 	private int level;
 
-	private bool True = true;
-
 	/// <summary>
 	/// Lowercase "start" is not a Unity message, so it runs only when called directly.
 	/// </summary>
@@ -103,7 +101,7 @@ public class LevelComplete : MonoBehaviour
 		}
 		else
 		{
-		  ConsoliAds.Instance.initialize(True);
+		  ConsoliAds.Instance.initialize(true);
 		  ConsoliAds.Instance.ShowInterstitial(1);
 		}
 	}

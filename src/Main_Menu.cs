@@ -40,7 +40,6 @@ public class Main_Menu : MonoBehaviour {
 	public GameObject N2;
 	public GameObject P1;
 	public GameObject P2;
-	bool True = true;
 	// Use this for initialization
 	void Start () {
 		x = 0;
@@ -94,7 +93,7 @@ public class Main_Menu : MonoBehaviour {
 		if (PlayerPrefs.GetInt("remove_ads")==1) {
 			Debug.Log("Ads not run");
 		} else {
-			ConsoliAds.Instance.initialize(True);
+			ConsoliAds.Instance.initialize(true);
 			ConsoliAds.Instance.LoadRewarded(0);
 			print ("rewarde add");
 		}
@@ -114,7 +113,7 @@ public class Main_Menu : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("remove_ads") == 1) {
 			Debug.Log ("Ads not run");
 		} else {
-			ConsoliAds.Instance.initialize (True);
+			ConsoliAds.Instance.initialize (true);
 			ConsoliAds.Instance.LoadRewarded (0);
 			print ("rewarde add");
 
@@ -132,7 +131,7 @@ public class Main_Menu : MonoBehaviour {
 			// The chosen level number reaches Scene1 through PlayerPrefs under the key Levels.
 			PlayerPrefs.SetInt ("Levels", Level);
 			Levels.SetActive (false);
-			ConsoliAds.Instance.initialize (True);
+			ConsoliAds.Instance.initialize (true);
 			ConsoliAds.Instance.ShowBanner (0);
 			loading.LoadLevel ("Scene1");
 	

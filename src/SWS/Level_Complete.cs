@@ -24,7 +24,6 @@ namespace SWS
 		public GameObject Pick_Position;
 		public GameObject Door1;
 		public GameObject door2;
-         private bool True = true;
 		void Start()
 		{
 			
@@ -71,7 +70,7 @@ namespace SWS
 		}
 		else
 		{
-		  ConsoliAds.Instance.initialize(True);
+		  ConsoliAds.Instance.initialize(true);
 		  ConsoliAds.Instance.ShowInterstitial(1);
 		}
 	}

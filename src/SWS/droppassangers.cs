@@ -14,7 +14,6 @@ namespace SWS
 		public GameObject dummycam;
 		public GameObject maincam;
 
-		Collider OtherCollider;
 		/// <summary>
 		/// Only a Player starts Wait and gets the sound, kinematic freeze and camera switch below.
 		/// </summary>
@@ -22,9 +21,8 @@ namespace SWS
 		{
 			if (other.tag == "Player") {
 				StartCoroutine (Wait ());
-			OtherCollider = other;
 			gameObject.GetComponent<AudioSource> ().enabled = true;
-			OtherCollider.gameObject.GetComponent<Rigidbody> ().isKinematic = true;
+			other.gameObject.GetComponent<Rigidbody> ().isKinematic = true;
 			// passangers is filled here, and Wait reads it two seconds later.
 			passangers = GameObject.FindGameObjectsWithTag ("droppassanger");
 			maincam = GameObject.FindGameObjectWithTag ("MainCamera");
